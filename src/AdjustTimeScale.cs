@@ -34,9 +34,9 @@ public class AdjustTimeScale : MonoBehaviour
 			}
 		} else if (scrollWheel < 0)
 		{
-			// Only steps down from 0.2 or above, so the scale stays at about 0.1 or more and never
-			// hits zero.
-			if (Time.timeScale >= 0.2f)
+			// Only steps down from 0.19 or above (eight steps of .1 leave it just under 0.2), so the
+			// scale stays at about 0.1 or more and never hits zero.
+			if (Time.timeScale >= 0.19f)
 			{
 				Time.timeScale -= .1f;
 			}

@@ -61,7 +61,7 @@ public class CameraController : GameComponent
 
 		var curPosition = transform.position;
 
-		if (Vector3.Distance(curPosition, targetPosition) > CameraController.MoveThreshold)
+		if (Vector3.Distance(curPosition, targetPosition) > MoveThreshold)
 		{
 			// smooth damp the current position
 			curPosition = Vector3.SmoothDamp(curPosition, targetPosition, ref velocity, laziness);
@@ -85,7 +85,7 @@ public class CameraController : GameComponent
 		this.speedFactor = speedFactor;
 		// Seeding the last position here stops the first frame from reading a jump from a stale
 		// position as huge speed.
-		this.lastObjectPosition = followObject.position;
+		lastObjectPosition = followObject.position;
 	}
 
 	/// <summary>
